@@ -1,0 +1,4 @@
+/// <summary>
+/// Matches any method taking no arguments and returning nothing.
+/// </summary>
+public delegate void DelayWithLabelDelegate();

@@ -1,0 +1,76 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Text;
+using System.Windows.Forms;
+using System.Resources;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using XD;
+
+public static class Logger
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)] public static void Log(string message)
+		{
+			// The suffixed copy reaches WriteRaw before WriteMessage gets the plain message.
+			Invoke(Concat(message, Module.GetString<string>(-1481004765)), new Action<string>(LogOutput.WriteRaw));
+			Invoke(message, new Action<string>(LogOutput.WriteMessage));
+		}
+		public static void Invoke(string value, Action<string> action)
+		{
+			action(value);
+		}
+		internal static string Concat(string first, string second)
+		{
+			return first + second;
+		}
+		}
+
+internal class ScrollingSprite : GameObject
+{
+	/// <summary>
+	/// Every instance loads the file anew; Image.FromFile throws if it is missing.
+	/// </summary>
+	private Image image = LoadImage(Module.GetString<string>(1982113985));
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public ScrollingSprite(Point position, Point speed, Size size) : base(position, speed, size)
+	{
+	}
+	public override void Draw()
+	{
+		DrawImage(GetGraphics(Game.Buffer), image, new Rectangle(Position.X, Position.Y, Size.Width, Size.Height));
+	}
+	public override void Move()
+	{
+		Position.X -= 5;
+		// Resetting only below -30 lets a sprite up to 30 pixels wide leave the screen fully
+		// first.
+		if (Position.X < -30)
+		{
+			Reset();
+		}
+	}
+	public void Reset()
+	{
+		// Random.Next excludes its upper bound, so X falls in [ScreenWidth, ScreenWidth + 199],
+		// just past the right edge.
+		Position.X = NextRandom(GameObject.Rand, Game.ScreenWidth, Game.ScreenWidth + 200);
+		Position.Y = NextRandom(GameObject.Rand, 0, Game.ScreenHeight);
+	}
+	internal static Image LoadImage(string path)
+	{
+		return Image.FromFile(path);
+	}
+	internal static Graphics GetGraphics(BufferedGraphics buffer)
+	{
+		return buffer.Graphics;
+	}
+	internal static void DrawImage(Graphics graphics, Image image, Rectangle bounds)
+	{
+		graphics.DrawImage(image, bounds);
+	}
+	internal static int NextRandom(Random random, int minValue, int maxValue)
+	{
+		return random.Next(minValue, maxValue);
+	}
+}
