@@ -7,26 +7,26 @@ class Alien : GameObject
     {
     }
 
-    public override void Paint()
+    public override void Draw()
     { 
-        DrawRectange(DoubleBuffer.Graphics.Graphics,GetBorderPrinter(), new Rectangle(positionObject.X,positionObject.Y,System.Width,
-        System.Height)); 
+        DrawRectange(Game.Buffer.Graphics,GetBorderPrinter(), new Rectangle(Position.X,Position.Y,Size.Width,
+        Size.Height)); 
     }
-    public override void positionCalculat()
+    public override void Update()
     {
-        positionObject.X = positionObject.X+ differenceObject.X;
-        // Y changes by 2 minus differenceObject.Y each step, so a difference Y of 5 moves the
+        Position.X = Position.X+ Speed.X;
+        // Y changes by 2 minus Speed.Y each step, so a difference Y of 5 moves the
         // frame up 3 pixels.
-        positionObject.Y = positionObject.Y - differenceObject.Y + 2;
+        Position.Y = Position.Y - Speed.Y + 2;
         // Past the top or left edge, the frame re-enters at the opposite edge, inset by its own
         // size.
-        if (positionObject.Y<0)
+        if (Position.Y<0)
         {
-            positionObject.Y = DoubleBufferGraphics.Height-System.Height;
+            Position.Y = Game.Height-Size.Height;
         }
-        if(positionObject.X<0) 
+        if(Position.X<0) 
         {
-            positionObject.X = DoubleBufferGraphics.Width-System.Width;
+            Position.X = Game.Width-Size.Width;
         }
     }
     static Pen GetBorderPrinter()

@@ -2,7 +2,7 @@ using System.Drawing;
 using System.Windows.Forms;
 class Avatar : GameObject
 {
-    static public event Event eventChanging;
+    static public event DelayWithLabelDelegate eventChanging;
     int HealthScore;
     public int AvatarHealth
     {
@@ -18,7 +18,7 @@ class Avatar : GameObject
             return HealthScore;
         }
     }
-    Image image = Image.FromFile(@"C:\Users\Mibevio\Source\Repos\NewProject\Packets\avatar.png");
+    Image image = Image.FromFile("avatar.png");
     int Health = 100;
 
     public void ChangingHealth(int ChangingPower)
@@ -49,32 +49,32 @@ class Avatar : GameObject
     {
     }
     
-    public override void Paint()
+    public override void Draw()
     {
-        ImageObject(DoubleBuffer.Graphics.Graphics,image,new Rectangle(positionObject.X,positionObject.Y,System.Width,
-        System.Height));
+        ImageObject(Game.Buffer.Graphics,image,new Rectangle(Position.X,Position.Y,Size.Width,
+        Size.Height));
         
     }
-    public override void positionCalculat()
+    public override void Update()
     {
     }
     public int ControlPosition()
     {
-        return positionObject.Y+7;
+        return Position.Y+7;
     }
     /// <summary>
-    /// W or Up moves up and S or Down moves down, each by differenceObject.Y. Any other key leaves
+    /// W or Up moves up and S or Down moves down, each by Speed.Y. Any other key leaves
     /// the position unchanged.
     /// </summary>
     public void PlaceStaticObject(Keys Key)
     {
         if(Key==Keys.W || Key==Keys.Up)
         {
-            positionObject.Y -= differenceObject.Y;
+            Position.Y -= Speed.Y;
         }
         if(Key==Keys.Down || Key==Keys.S)
         {
-            positionObject.Y += differenceObject.Y;
+            Position.Y += Speed.Y;
         }
     }
     /// <summary>

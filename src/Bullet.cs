@@ -42,7 +42,7 @@ internal class Bullet : GameObject
     {
         // The test is strictly greater, so a bullet whose left edge sits exactly on the border
         // still counts as on screen.
-        if (Position.X > Field.Width)
+        if (Position.X > Game.Width)
         {
             // The image is unusable after this, so Draw must not follow a true result.
             DisposeImage(image);

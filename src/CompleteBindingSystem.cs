@@ -6,7 +6,7 @@ using System.Windows.Forms;
 /// <summary>
 /// ゲーム本体：初期化・描画・更新
 /// </summary>
-internal class CompleteBindingSystem : GameBase
+internal class World : Game
 {
     public static BufferedGraphics canvas;
     public static System.Windows.Forms.Timer gameLoop;
@@ -14,14 +14,15 @@ internal class CompleteBindingSystem : GameBase
     public static int level;
     public static int missState;
     public static int z;
-    public static UFO[] us;
-    public static List<mis> mises;
-    public static List<Follow> follows;
-    public static Item item;
-    public static Player p;
+    public static GameObject[] us;
+    public static List<Enemy> mises;
+    public static List<Bullet> follows;
+    public static GameObject item;
+    public static Avatar p;
     public static int maxMis;
+    public static int size;
 
-    static CompleteBindingSystem()
+    static World()
     {
         System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
         timer.Interval = 35;
@@ -30,16 +31,17 @@ internal class CompleteBindingSystem : GameBase
         level = 1;
         missState = 0;
         z = 1;
-        follows = new List<Follow>();
-        p = new Player(new Point(10, 400), new Point(5, 5), new Size(20, 20));
+        follows = new List<Bullet>();
+        p = new Avatar(new Point(10, 400), new Point(5, 5), new Size(20, 20));
         maxMis = 10;
     }
 
     public static void init(Form ap)
     {
-        Field.width = ap.Width;
-        Field.height = ap.Height;
-        canvas = BufferedGraphicsManager.Current.Allocate(ap.CreateGraphics(), new Rectangle(0, 0, Field.width, Field.height));
+        Game.Width = ap.Width;
+        Game.Height = ap.Height;
+        canvas = BufferedGraphicsManager.Current.Allocate(ap.CreateGraphics(), new Rectangle(0, 0, Game.Width, Game.Height));
+        Game.Buffer = canvas;
     }
 
     /// <summary>
@@ -55,13 +57,13 @@ internal class CompleteBindingSystem : GameBase
 
         // Level and score are joined with no separator, so level 2 and score 150 give
         // "Defence2150".
-        s = "Defence" + string.Format("{0}", level) + string.Format("{0}", p.score);
+        s = "Defence" + string.Format("{0}", level) + string.Format("{0}", p.AvatarPower);
 
         canvas.Graphics.DrawString(s,
                                    new Font(FontFamily.GenericSansSerif, 30f, FontStyle.Bold),
                                    Brushes.Yellow,
-                                   Field.width / 2 - 145,
-                                   Field.height / 2 - 80);
+                                   Game.Width / 2 - 145,
+                                   Game.Height / 2 - 80);
 
         canvas.Render();
     }
@@ -73,7 +75,7 @@ internal class CompleteBindingSystem : GameBase
     {
         // This handler is attached before the loop starts, so a death on the first tick still
         // reaches GameOver.
-        Player.Dead += new DeadEventHandler(GameOver);
+        Avatar.eventChanging += new DelayWithLabelDelegate(GameOver);
 
         init(ap);
 
@@ -83,7 +85,7 @@ internal class CompleteBindingSystem : GameBase
         // Timer ticks arrive through the UI message loop, so attaching the handler just after
         // Start still catches the first tick.
         gameLoop.Tick += new System.EventHandler(Tick);
-        ap.KeyDown += new System.Windows.Forms.KeyEventHandler(GameBase.OnKeyDown);
+        ap.KeyDown += new System.Windows.Forms.KeyEventHandler(GameLogic.OnKeyDown);
     }
 
     private static void Tick(object sender, EventArgs e)
@@ -100,10 +102,10 @@ internal class CompleteBindingSystem : GameBase
     public static void Draw()
     {
         canvas.Graphics.Clear(Color.Black);
-        Field.DrawBackground();
+        Game.DrawAll();
 
-        canvas?.Graphics.DrawString(p.life.ToString(), SystemFonts.DefaultFont, Brushes.White, 20f, 40f);
-        canvas?.Graphics.DrawString(p.score.ToString(), SystemFonts.DefaultFont, Brushes.White, 100f, 40f);
+        canvas?.Graphics.DrawString(p.AvatarHealth.ToString(), SystemFonts.DefaultFont, Brushes.White, 20f, 40f);
+        canvas?.Graphics.DrawString(p.AvatarPower.ToString(), SystemFonts.DefaultFont, Brushes.White, 100f, 40f);
         canvas?.Graphics.DrawString(mises.Count.ToString(), SystemFonts.DefaultFont, Brushes.White, 160f, 40f);
         canvas?.Graphics.DrawString(level.ToString(), SystemFonts.DefaultFont, Brushes.White, 300f, 40f);
 
@@ -120,10 +122,10 @@ internal class CompleteBindingSystem : GameBase
         time = now.ToString();
 
         // 背景更新
-        Field.MoveBackground(Field.width, Field.height);
+        Game.CheckBounds(Game.Width, Game.Height);
 
         // 全UFOを更新
-        foreach (UFO ufo in us)
+        foreach (GameObject ufo in us)
         {
             ufo?.Update();
         }
@@ -132,7 +134,7 @@ internal class CompleteBindingSystem : GameBase
         for (int i = 0; i < follows.Count; i++)
         {
             follows[i]?.Update();
-            if (follows[i] != null && follows[i].IsDead())
+            if (follows[i] != null && follows[i].IsOffScreen())
             {
                 // The slot is nulled instead of removed, which keeps the indexes stable while the
                 // loop runs; the null checks above skip it later.
@@ -144,28 +146,28 @@ internal class CompleteBindingSystem : GameBase
         item?.Update();
         if (p.HitTest(item))
         {
-            GameBase.TakeItem();
+            GameLogic.HealPlayer();
         }
 
         // ミサイルの更新
-        foreach (mis m in mises)
+        foreach (Enemy m in mises)
         {
             m?.Update();
             if (p.HitTest(m))
             {
-                GameBase.HitMis(m);
+                GameLogic.EnemyAttack(m);
             }
         }
 
-        GameBase.Clean();
+        GameLogic.CheckHits();
     }
 
     public static void AddMis(ref int count)
     {
         // Next excludes its upper bound, so size is 5 to 49; with integer division, size 49 gives
         // -9.
-        GameBase.size = Field.rand.Next(5, 50);
-        mises.Add(Field.Create<mis>(GameBase.size, 800, -GameBase.size / 5, GameBase.size));
+        World.size = Game.Rnd.Next(5, 50);
+        mises.Add(Game.Create<Enemy>(World.size, 800, -World.size / 5, World.size));
     }
 
     /// <summary>
@@ -174,32 +176,32 @@ internal class CompleteBindingSystem : GameBase
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public static void Setup()
     {
-        us = new UFO[100];
-        mises = new List<mis>(maxMis);
-        item = Field.Create<Item>(15, 800, -10, 2);
+        us = new GameObject[100];
+        mises = new List<Enemy>(maxMis);
+        item = Game.Create<ScrollingSprite>(15, 800, -10, 2);
 
         try
         {
             int count = 0;
             int a = 0;
             int b = 0;
-            // Of 100 slots: 0-25 UFOA, 26-50 UFOB, 51-60 UFOC, 61-70 add eleven missiles and stay
+            // Of 100 slots: 0-25 UFOA, 26-50 UFOB, 51-60 UFOC, 61-70 add ten missiles and stay
             // null, 71-98 UFOB with a continuing from 25, 99 the boss.
             for (int i = 0; i < us.Length; i++)
             {
                 if (i <= us.Length / 2 / 2)
                 {
                     // At i = 25 the last two arguments become -20 and -10.
-                    us[i] = Field.Create<UFOA>(2, i * 20, 5 - i, 15 - i);
+                    us[i] = Game.Create<Object>(2, i * 20, 5 - i, 15 - i);
                 }
                 else if (i <= us.Length / 2)
                 {
-                    us[i] = Field.Create<UFOB>(1, a * 20, -a, 2);
+                    us[i] = Game.Create<Alien>(1, a * 20, -a, 2);
                     a++;
                 }
                 else if (i <= us.Length / 2 + 10)
                 {
-                    us[i] = Field.Create<UFOC>(1, b * 50, -b, 2);
+                    us[i] = Game.Create<Alien>(1, b * 50, -b, 2);
                     b++;
                 }
                 else if (i <= us.Length / 2 + 20)
@@ -208,13 +210,13 @@ internal class CompleteBindingSystem : GameBase
                 }
                 else if (i <= us.Length - 2)
                 {
-                    us[i] = Field.Create<UFOB>(1, a * 20, -a, 2);
+                    us[i] = Game.Create<Alien>(1, a * 20, -a, 2);
                     a++;
                 }
                 else if (i == us.Length - 1)
                 {
                     b = 5;
-                    us[i] = Field.Create<BossUFO>(50, b * 50, -b, 2);
+                    us[i] = Game.Create<Opossum>(50, b * 50, -b, 2);
                 }
             }
         }

@@ -23,7 +23,7 @@ internal class Enemy : GameObject
         {
             // The log entry comes before the move. True is returned only when this hit takes
             // health to zero or below.
-            GameLog.Write(Concat(Game.LogPrefix, Module.MɠʖcЬʫ3AJɄWʋʫʪОɼxanɫG<string>(-63153689)));
+            Logger.Log(Concat(World.time, Module.MɠʖcЬʫ3AJɄWʋʫʪОɼxanɫG<string>(-63153689)));
             Respawn();
             return true;
         }
@@ -45,7 +45,7 @@ internal class Enemy : GameObject
 
     public void MoveToCenter()
     {
-        Position.X = Field.Width / 2;
+        Position.X = Game.Width / 2;
     }
 
     public override void Update()
@@ -58,8 +58,8 @@ internal class Enemy : GameObject
     {
         // Random.Next excludes its upper bound, so X falls in Width..Width+69, just past the right
         // edge, and Y in 0..Height-1.
-        Position.X = NextRandom(GameObject.Rand, Field.Width, Field.Width + 70);
-        Position.Y = NextRandom(GameObject.Rand, 0, Field.Height);
+        Position.X = NextRandom(GameObject.Rand, Game.Width, Game.Width + 70);
+        Position.Y = NextRandom(GameObject.Rand, 0, Game.Height);
     }
 
     internal static string Concat(string first, string second)

@@ -16,6 +16,8 @@ internal class Game
 
 	public static Random Rnd = new Random();
 
+	public static BufferedGraphics Buffer;
+
 	public static int Width
 	{
 		get
@@ -68,28 +70,24 @@ internal class Game
 		{
 			throw new GameException("Unreadable message", ref errorCode);
 		}
-		// Boss and Enemy ignore y. They spawn just past the right edge, at x from Width to
+		// ScrollingSprite and Enemy ignore y. They spawn just past the right edge, at x from Width to
 		// Width+69 and y from 0 to 799, because Random.Next excludes its upper bound.
-		if (type == typeof(Boss))
+		if (type == typeof(ScrollingSprite))
 		{
-			return (T)(object) new Boss(new Point(Game.Rnd.Next(Game.Width, Game.Width + 70), Game.Rnd.Next(0, 800)), new Point(speedX, speedY), new Size(size, size));
+			return (T)(object) new ScrollingSprite(new Point(Game.Rnd.Next(Game.Width, Game.Width + 70), Game.Rnd.Next(0, 800)), new Point(speedX, speedY), new Size(size, size));
 		}
 		// Falling objects use the given y and a random x from 0 to 799.
-		if (type == typeof(FallingObject3))
+		if (type == typeof(Star))
 		{
-			return (T)(object) new FallingObject3(new Point(Game.Rnd.Next(0, 800), y), new Point(speedX, speedY), new Size(size, size));
+			return (T)(object) new Star(new Point(Game.Rnd.Next(0, 800), y), new Point(speedX, speedY), new Size(size, size));
 		}
-		if (type == typeof(FallingObject4))
+		if (type == typeof(Alien))
 		{
-			return (T)(object) new FallingObject4(new Point(Game.Rnd.Next(0, 800), y), new Point(speedX, speedY), new Size(size, size));
+			return (T)(object) new Alien(new Point(Game.Rnd.Next(0, 800), y), new Point(speedX, speedY), new Size(size, size));
 		}
-		if (type == typeof(FallingObject1))
+		if (type == typeof(Object))
 		{
-			return (T)(object) new FallingObject1(new Point(Game.Rnd.Next(0, 800), y), new Point(speedX, speedY), new Size(size, size));
-		}
-		if (type == typeof(FallingObject2))
-		{
-			return (T)(object) new FallingObject2(new Point(Game.Rnd.Next(0, 800), y), new Point(speedX, speedY), new Size(size, size));
+			return (T)(object) new Object(new Point(Game.Rnd.Next(0, 800), y), new Point(speedX, speedY), new Size(size, size));
 		}
 		if (type == typeof(Enemy))
 		{
@@ -101,17 +99,17 @@ internal class Game
 		}
 		// Bullets start at x 20 with height 4. Horizontal speed is -speedX/5 in integer division,
 		// so speedX 12 gives -2 and speedX 4 gives 0.
-		if (type == typeof(Bullet1))
+		if (type == typeof(DoubleBullet))
 		{
-			return (T)(object) new Bullet1(new Point(20, y), new Point(-speedX / 5, speedY), new Size(size, 4));
+			return (T)(object) new DoubleBullet(new Point(20, y), new Point(-speedX / 5, speedY), new Size(size, 4));
 		}
-		if (type == typeof(Bullet2))
+		if (type == typeof(Bullet))
 		{
-			return (T)(object) new Bullet2(new Point(20, y), new Point(-speedX / 5, speedY), new Size(size, 4));
+			return (T)(object) new Bullet(new Point(20, y), new Point(-speedX / 5, speedY), new Size(size, 4));
 		}
-		if (type == typeof(Bullet3))
+		if (type == typeof(HeavyBullet))
 		{
-			return (T)(object) new Bullet3(new Point(20, y), new Point(-speedX / 5, speedY), new Size(size, 4));
+			return (T)(object) new HeavyBullet(new Point(20, y), new Point(-speedX / 5, speedY), new Size(size, 4));
 		}
 		throw new NotSupportedException();
 	}
@@ -122,34 +120,34 @@ internal class Game
 	/// </summary>
 	public static void DrawAll()
 	{
-		foreach (GameObject item in World.Items)
+		foreach (GameObject item in World.us)
 		{
 			if (item != null)
 			{
 				item.Draw();
 			}
 		}
-		foreach (Enemy item2 in World.Enemies)
+		foreach (Enemy item2 in World.mises)
 		{
 			if (item2 != null)
 			{
 				item2.Draw();
 			}
 		}
-		foreach (Bullet2 item3 in World.Bullets)
+		foreach (Bullet item3 in World.follows)
 		{
 			if (item3 != null)
 			{
 				item3.Draw();
 			}
 		}
-		if (World.Boss != null)
+		if (World.item != null)
 		{
-			World.Boss.Draw();
+			World.item.Draw();
 		}
-		if (World.Player != null)
+		if (World.p != null)
 		{
-			World.Player.Draw();
+			World.p.Draw();
 		}
 	}
 }

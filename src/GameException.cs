@@ -11,7 +11,7 @@ internal class GameException : Exception
 
 	private string msg;
 
-	public int ErrorCode
+	public int Code
 	{
 		get
 		{
@@ -25,7 +25,7 @@ internal class GameException : Exception
 
 	public GameException(string message, ref int errorCode)
 	{
-		ErrorCode = errorCode;
+		Code = errorCode;
 		msg = message;
 	}
 

@@ -29,8 +29,7 @@ public class MainForm : Form
 		// Application.Restart closes this process and starts a new instance of the executable.
 		Application.Restart();
 		MainForm form = new MainForm();
-		Session.SetMainForm(form);
-		Session.Initialize();
+		World.Initialize(form);
 		form.Show();
 	}
 

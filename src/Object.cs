@@ -3,39 +3,39 @@ using System.Drawing;
 using System.Windows.Forms;
 class Object : GameObject
 {
-    Image image = Image.FromFile(@"C:\Users\Mibevio\Source\Repos\NewProject\Packets\Geometrys.png");
+    Image image = Image.FromFile("Geometrys.png");
     
     public Object(Point position,Point difference,Size size) : base (position,difference,size)
     {
     
     }
-   public override void Paint()
+   public override void Draw()
     {
-        ImageObject(DoubleBuffer.Graphics.Graphics,image,new Rectangle(positionObject.X,positionObject.Y,System.Width,
-        System.Height));
+        ImageObject(Game.Buffer.Graphics,image,new Rectangle(Position.X,Position.Y,Size.Width,
+        Size.Height));
     }
     
-    public override void positionCalculat()
+    public override void Update()
     {
-        positionObject.X = positionObject.X + differenceObject.X;
-        positionObject.Y = positionObject.Y + differenceObject.Y;
+        Position.X = Position.X + Speed.X;
+        Position.Y = Position.Y + Speed.Y;
         // The edge checks run after the move, so the picture can stand one step past an edge for
         // one frame before it turns back.
-        if(positionObject.X<0) 
+        if(Position.X<0) 
         {
-            differenceObject.X = -differenceObject.X;
+            Speed.X = -Speed.X;
         }
-        if(positionObject.X>DoubleBufferGraphics.Width)
+        if(Position.X>Game.Width)
         {
-            differenceObject.X = -differenceObject.X;
+            Speed.X = -Speed.X;
         }
-        if(positionObject.Y<0)
+        if(Position.Y<0)
         {
-            differenceObject.Y = -differenceObject.Y;
+            Speed.Y = -Speed.Y;
         }
-        if(positionObject.Y>DoubleBufferGraphics.Height)
+        if(Position.Y>Game.Height)
         {
-            differenceObject.Y = -differenceObject.Y;
+            Speed.Y = -Speed.Y;
         }
     }
     static void ImageObject(Graphics graphics,Image image,Rectangle rectangle)

@@ -7,7 +7,7 @@ using System.Runtime.CompilerServices;
 
 internal class Opossum : GameObject
 {
-	private System.Drawing.Image image = Image.FromFile("D:\\游戏设计大赛\\landedex\\练习\\D项目\\RegularExpression\\DatabindExprRegex\\oposum.jpg");
+	private System.Drawing.Image image = Image.FromFile("oposum.jpg");
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public Opossum(Point position, Point speed, Size size)
@@ -17,14 +17,14 @@ internal class Opossum : GameObject
 
 	public override void Draw()
 	{
-		Screen.Buffer.Graphics.DrawImage(image, new Rectangle(Position.X, Position.Y, Size.Width, Size.Height));
+		Game.Buffer.Graphics.DrawImage(image, new Rectangle(Position.X, Position.Y, Size.Width, Size.Height));
 	}
 
 	/// <summary>
 	/// Each axis moves first and is then tested, with no clamping. With Width 1000, X 995 and speed
 	/// 10, X becomes 1005 and speed -10, then X returns to 995.
 	/// </summary>
-	public override void Move()
+	public override void Update()
 	{
 		Position.X = Position.X + Speed.X;
 		if (Position.X > Game.Width)

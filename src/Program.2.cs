@@ -4,9 +4,9 @@ class Program
     static void Main() 
     {
         // The game is set up and drawn once before Application.Run starts the message loop.
-        Watcher watcher = new Watcher();
-        Game.Initing(watcher);
-        Game.Paint();
+        MainForm watcher = new MainForm();
+        World.Initialize(watcher);
+        World.Draw();
         StartForm(watcher);
     }
     static void StartForm(Form Form)

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
-class GameLogic : GameBase
+class GameLogic : Game
 {
     /// <summary>
     /// Every key goes to the player first. Space, E and Q then fire with cooldowns of 500, 200 and
@@ -11,7 +11,7 @@ class GameLogic : GameBase
     /// </summary>
     public static void OnKeyDown(object sender, KeyEventArgs e)
     {
-        World.Player.HandleKey(e.KeyCode);
+        World.p.PlaceStaticObject(e.KeyCode);
         if (e.KeyCode == Keys.Space)
         {
             Fire<Bullet>(500);
@@ -19,7 +19,7 @@ class GameLogic : GameBase
         }
         if (e.KeyCode == Keys.E)
         {
-            Fire<RapidBullet>(200);
+            Fire<DoubleBullet>(200);
             return;
         }
         if (e.KeyCode == Keys.Q)
@@ -35,7 +35,7 @@ class GameLogic : GameBase
     {
         if (TryStartCooldown(cooldown))
         {
-            World.Bullets.Add((Bullet)Create<T>(20, World.Player.GetPosition(), 10, 50));
+            World.follows.Add((Bullet)Create<T>(20, World.p.ControlPosition(), 10, 50));
             shotCount++;
             if (shotCount == 10)
             {
@@ -50,61 +50,61 @@ class GameLogic : GameBase
     {
         // Spent bullets are set to null rather than removed, so bullet indices stay valid during
         // the scan.
-        for (int b = 0; b < World.Bullets.Count; b++)
+        for (int b = 0; b < World.follows.Count; b++)
         {
-            for (int e = 0; e < World.Enemies.Count; e++)
+            for (int e = 0; e < World.mises.Count; e++)
             {
-                if (World.Bullets[b] == null || !World.Bullets[b].Hits(World.Enemies[e]) || World.Enemies[e] == null)
+                if (World.follows[b] == null || !World.follows[b].HitTest(World.mises[e]) || World.mises[e] == null)
                 {
                     continue;
                 }
-                int damage = GetDamage(World.Bullets[b]);
+                int damage = GetDamage(World.follows[b]);
                 // Nulling the bullet makes the null check skip it for the remaining enemies.
-                World.Bullets[b] = null;
-                Logger.Add(string.Format("", World.LogPrefix, World.Bullets[b], damage, World.Enemies[e]));
-                // Only an enemy whose TakeDamage returns true is counted as a kill and removed.
-                if (!World.Enemies[e].TakeDamage(damage))
+                World.follows[b] = null;
+                Logger.Log(string.Format("", World.time, World.follows[b], damage, World.mises[e]));
+                // Only an enemy whose Hit returns true is counted as a kill and removed.
+                if (!World.mises[e].Hit(damage))
                 {
                     continue;
                 }
-                World.Player.AddKill();
-                World.Enemies.Remove(World.Enemies[e]);
-                Logger.Add(string.Format("", World.LogPrefix, World.Enemies.Count));
-                // Clearing a wave makes the next one one enemy larger. With EnemyCount at 5, the
+                World.p.PowerImprove();
+                World.mises.Remove(World.mises[e]);
+                Logger.Log(string.Format("", World.time, World.mises.Count));
+                // Clearing a wave makes the next one one enemy larger. With maxMis at 5, the
                 // new wave has 6 enemies.
-                if (World.Enemies.Count != 0)
+                if (World.mises.Count != 0)
                 {
                     continue;
                 }
-                Logger.Add(World.LogPrefix + "");
-                World.EnemyCount++;
-                World.Enemies = new List<Enemy>(World.EnemyCount);
-                World.Level++;
-                for (int i = 0; i < World.EnemyCount; i++)
+                Logger.Log(World.time + "");
+                World.maxMis++;
+                World.mises = new List<Enemy>(World.maxMis);
+                World.level++;
+                for (int i = 0; i < World.maxMis; i++)
                 {
-                    Logger.Add(string.Format("", World.LogPrefix, i));
-                    // The index is passed by ref, so SpawnEnemy can change the loop counter.
-                    World.SpawnEnemy(ref i);
+                    Logger.Log(string.Format("", World.time, i));
+                    // The index is passed by ref, so AddMis can change the loop counter.
+                    World.AddMis(ref i);
                 }
             }
         }
     }
 
     /// <summary>
-    /// Types are matched exactly. Null or any other type gets Bullet.Damage.
+    /// Types are matched exactly. Null or any other type gets Bullet.Power.
     /// </summary>
     public static int GetDamage(object bullet)
     {
         Type type = bullet != null ? bullet.GetType() : null;
         if (type == typeof(HeavyBullet))
         {
-            return HeavyBullet.Damage;
+            return HeavyBullet.Power;
         }
-        if (type == typeof(RapidBullet))
+        if (type == typeof(DoubleBullet))
         {
-            return RapidBullet.Damage;
+            return DoubleBullet.Power;
         }
-        return Bullet.Damage;
+        return Bullet.Power;
     }
 
     public static int BaseSpeed = 20;
@@ -138,27 +138,27 @@ class GameLogic : GameBase
 
     #region Dumbed Version
 
-    public static int EnemyDamage = Rng.Next(100, 400);
+    public static int EnemyDamage = Rnd.Next(100, 400);
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void HealPlayer()
     {
-        World.Player.Heal(10);
-        Logger.Add(string.Format("", World.LogPrefix, World.Player, 10));
-        World.Screen.Redraw();
+        World.p.HealthIncrease(10);
+        Logger.Log(string.Format("", World.time, World.p, 10));
+        World.Draw();
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void EnemyAttack(Enemy enemy)
     {
         // Next(1, 10) excludes its upper bound, so each attack deals 1 to 9.
-        EnemyDamage = Rng.Next(1, 10);
-        Logger.Add(string.Format("", World.LogPrefix, enemy, EnemyDamage, World.Player));
-        World.Player?.TakeDamage(EnemyDamage);
-        if (World.Player.Health <= 0)
+        EnemyDamage = Rnd.Next(1, 10);
+        Logger.Log(string.Format("", World.time, enemy, EnemyDamage, World.p));
+        World.p?.ChangingHealth(EnemyDamage);
+        if (World.p.AvatarHealth <= 0)
         {
-            Logger.Add(World.LogPrefix + "");
-            World.Player?.Die();
+            Logger.Log(World.time + "");
+            World.p?.eventChange();
         }
     }
     #endregion

@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 
-internal class Star : JustaPoint
+internal class Star : GameObject
 {
 	private Pen[] mypenOUT = new Pen[]
 	{
@@ -23,7 +23,7 @@ internal class Star : JustaPoint
 	{
 	}
 
-	public override void DrawStarStuff()
+	public override void Draw()
 	{
 		Draw(GetPen(true), 5);
 	}
@@ -42,23 +42,23 @@ internal class Star : JustaPoint
 	{
 		// Two diagonals of the box form an X: point (10,20), size 4x4 and offset 5 give
 		// (15,25)-(19,29) and (19,25)-(15,29).
-		DrawLine(GetGraphics(StarCanvas.ourBufferGraph), ap, myPoint.X + aq, myPoint.Y + aq, myPoint.X + mySize.Width + aq, myPoint.Y + mySize.Height + aq);
-		DrawLine(GetGraphics(StarCanvas.ourBufferGraph), ap, myPoint.X + mySize.Width + aq, myPoint.Y + aq, myPoint.X + aq, myPoint.Y + mySize.Height + aq);
+		DrawLine(GetGraphics(frmMain.ourBufferGraph), ap, Position.X + aq, Position.Y + aq, Position.X + Size.Width + aq, Position.Y + Size.Height + aq);
+		DrawLine(GetGraphics(frmMain.ourBufferGraph), ap, Position.X + Size.Width + aq, Position.Y + aq, Position.X + aq, Position.Y + Size.Height + aq);
 	}
 
-	public override void Move()
+	public override void Update()
 	{
-		myPoint.X = myPoint.X + myspeedIN.X;
+		Position.X = Position.X + Speed.X;
 		// The net vertical step is 2 minus speed.Y. Only negative coordinates wrap, to the far
 		// edge less the size: with height 300 and size 4, y = -1 becomes 296.
-		myPoint.Y = myPoint.Y - myspeedIN.Y + 2;
-		if (myPoint.Y < 0)
+		Position.Y = Position.Y - Speed.Y + 2;
+		if (Position.Y < 0)
 		{
-			myPoint.Y = GlobalVariables.ourBackBufferHeight - mySize.Height;
+			Position.Y = Game.Height - Size.Height;
 		}
-		if (myPoint.X < 0)
+		if (Position.X < 0)
 		{
-			myPoint.X = GlobalVariables.ourBackBufferWidth - mySize.Width;
+			Position.X = Game.Width - Size.Width;
 		}
 	}
 

@@ -2,17 +2,17 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-internal class frmMain : GlobalVariables
+internal class frmMain : Game
 {
 	public static BufferedGraphics ourBufferGraph;
-	static JustaPoint[] ourStars;
+	static GameObject[] ourStars;
 	
 	public static void Initialize(Form ap)
 	{
-		GlobalVariables.ourBackBufferWidth = GetWidth(ap);
-		GlobalVariables.ourBackBufferHeight = GetHeight(ap);
+		Game.Width = GetWidth(ap);
+		Game.Height = GetHeight(ap);
 		// Sized once from the form's current size; nothing here reallocates the buffer on resize.
-		ourBufferGraph = Allocate(GetContext(), CreateGraphics(ap), new Rectangle(0, 0, GlobalVariables.ourBackBufferWidth, GlobalVariables.ourBackBufferHeight));
+		ourBufferGraph = Allocate(GetContext(), CreateGraphics(ap), new Rectangle(0, 0, Game.Width, Game.Height));
 	}
 
 	public static void SetupGraphics(Form ap)
@@ -36,13 +36,13 @@ internal class frmMain : GlobalVariables
 	public static void CopyBitBetter()
 	{
 		Clear(GetGraphics(ourBufferGraph), Color.Black);
-		JustaPoint[] array = ourStars;
+		GameObject[] array = ourStars;
 		for (int i = 0; i < array.Length; i++)
 		{
-			JustaPoint star = array[i];
+			GameObject star = array[i];
 			if (star != null)
 			{
-				star.DrawStarStuff();
+				star.Draw();
 			}
 		}
 		// Copies the finished frame to the window in one step, so partial drawing never shows.
@@ -51,22 +51,22 @@ internal class frmMain : GlobalVariables
 
 	public static void MakePointList()
 	{
-		GlobalVariables.Movestar(GlobalVariables.ourBackBufferWidth, GlobalVariables.ourBackBufferHeight);
-		JustaPoint[] array = ourStars;
+		Game.CheckBounds(Game.Width, Game.Height);
+		GameObject[] array = ourStars;
 		for (int i = 0; i < array.Length; i++)
 		{
 			// No null check: every slot must be filled by MakeStaticStarField.
-			array[i].Move();
+			array[i].Update();
 		}
 	}
 
 	public static void MakeStaticStarField()
 	{
-		ourStars = new JustaPoint[50];
+		ourStars = new GameObject[50];
 		for (int i = 0; i < ourStars.Length; i++)
 		{
 			// Star i = 3 gets 60 and -3 as its second and third arguments.
-			ourStars[i] = GlobalVariables.CreateStar<FieldStar>(10, i * 20, -i, 2);
+			ourStars[i] = Game.Create<Star>(10, i * 20, -i, 2);
 		}
 	}
 

@@ -40,7 +40,7 @@ internal class ScrollingSprite : GameObject
 	{
 		DrawImage(GetGraphics(Game.Buffer), image, new Rectangle(Position.X, Position.Y, Size.Width, Size.Height));
 	}
-	public override void Move()
+	public override void Update()
 	{
 		Position.X -= 5;
 		// Resetting only below -30 lets a sprite up to 30 pixels wide leave the screen fully
@@ -52,10 +52,10 @@ internal class ScrollingSprite : GameObject
 	}
 	public void Reset()
 	{
-		// Random.Next excludes its upper bound, so X falls in [ScreenWidth, ScreenWidth + 199],
+		// Random.Next excludes its upper bound, so X falls in [Width, Width + 199],
 		// just past the right edge.
-		Position.X = NextRandom(GameObject.Rand, Game.ScreenWidth, Game.ScreenWidth + 200);
-		Position.Y = NextRandom(GameObject.Rand, 0, Game.ScreenHeight);
+		Position.X = NextRandom(GameObject.Rand, Game.Width, Game.Width + 200);
+		Position.Y = NextRandom(GameObject.Rand, 0, Game.Height);
 	}
 	internal static Image LoadImage(string path)
 	{

@@ -19,7 +19,7 @@ namespace DatabindExprRegex
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 
-        public bool TakeDamage(int damage) { this.Health -= damage; if (this.Health <= 0) { GameLog.Add(Game.MessagePrefix + Module.GetDestroyedText<string>(-1822458497)); this.Respawn(); return true; } return false; }
+        public bool TakeDamage(int damage) { this.Health -= damage; if (this.Health <= 0) { Logger.Log(World.time + Module.GetDestroyedText<string>(-1822458497)); this.Respawn(); return true; } return false; }
         private Image image = Image.FromFile(Module.GetAsteroidImagePath<string>(387172863));
         /// <summary>
         /// Random.Next excludes its upper bound, so starting health is 4 to 8.
@@ -44,8 +44,8 @@ namespace DatabindExprRegex
         {
             // X lands from Width to Width+69, just past the right edge. Size becomes a square of
             // 10 to 39.
-            this.position.X = random.Next(GameField.Width, GameField.Width + 70);
-            this.position.Y = random.Next(0, GameField.Height);
+            this.position.X = random.Next(Game.Width, Game.Width + 70);
+            this.position.Y = random.Next(0, Game.Height);
             this.size.Width = random.Next(10, 40);
             this.size.Height = this.size.Width;
         }

@@ -24,11 +24,11 @@ namespace DatabindExprRegex
             this.position.X = this.position.X + this.velocity.X;
             // Once past -200, it wraps to the right edge, placed so its full width is on screen.
             if (this.position.X < -200)
-                this.position.X = GameField.Width - this.size.Width;
+                this.position.X = Game.Width - this.size.Width;
             // Y subtracts velocity, so a positive velocity Y moves the star upward.
             this.position.Y = this.position.Y - this.velocity.Y;
             if (this.position.Y < -200)
-                this.position.Y = GameField.Height - this.size.Height;
+                this.position.Y = Game.Height - this.size.Height;
         }
     }
 }

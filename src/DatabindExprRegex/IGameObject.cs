@@ -1,0 +1,9 @@
+using System.Drawing;
+
+namespace DatabindExprRegex
+{
+    interface IGameObject
+    {
+        Rectangle Bounds { get; }
+    }
+}
