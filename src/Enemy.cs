@@ -24,6 +24,7 @@ internal class Enemy : GameObject
             // The log entry comes before the move. True is returned only when this hit takes
             // health to zero or below.
             Logger.Log(Concat(World.time, Module.MɠʖcЬʫ3AJɄWʋʫʪОɼxanɫG<string>(-63153689)));
+            Health = 15;
             Respawn();
             return true;
         }

@@ -28,9 +28,6 @@ public class MainForm : Form
 		Hide();
 		// Application.Restart closes this process and starts a new instance of the executable.
 		Application.Restart();
-		MainForm form = new MainForm();
-		World.Initialize(form);
-		form.Show();
 	}
 
 	private void exitMenuItem_Click(object sender, EventArgs e)

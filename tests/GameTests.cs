@@ -89,6 +89,7 @@ public class GameTests
 		Assert.DoesNotContain(enemy, World.mises);
 		Assert.Equal(enemies - 1, World.mises.Count);
 		Assert.Equal(10, World.p.AvatarPower);
+		Assert.False(enemy.Hit(1));
 	}
 
 	[Fact]

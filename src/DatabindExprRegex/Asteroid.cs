@@ -19,7 +19,7 @@ namespace DatabindExprRegex
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 
-        public bool TakeDamage(int damage) { this.Health -= damage; if (this.Health <= 0) { Logger.Log(World.time + Module.GetDestroyedText<string>(-1822458497)); this.Respawn(); return true; } return false; }
+        public bool TakeDamage(int damage) { this.Health -= damage; if (this.Health <= 0) { Logger.Log(World.time + Module.GetDestroyedText<string>(-1822458497)); this.Health = random.Next(4, 9); this.Respawn(); return true; } return false; }
         private Image image = Image.FromFile(Module.GetAsteroidImagePath<string>(387172863));
         /// <summary>
         /// Random.Next excludes its upper bound, so starting health is 4 to 8.
