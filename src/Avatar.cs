@@ -2,8 +2,8 @@ using System.Drawing;
 using System.Windows.Forms;
 class Avatar : GameObject
 {
-    static public event DelayWithLabelDelegate eventChanging;
-    int HealthScore;
+    static public event DelayWithLabelDelegate Dead;
+    int Score;
     public int AvatarHealth
     {
         get
@@ -11,19 +11,19 @@ class Avatar : GameObject
             return Health;
         }
     }
-    public int AvatarPower
+    public int AvatarScore
     {
         get
         {
-            return HealthScore;
+            return Score;
         }
     }
     Image image = Image.FromFile("avatar.png");
     int Health = 100;
 
-    public void ChangingHealth(int ChangingPower)
+    public void TakeDamage(int damage)
     {
-        Health -= ChangingPower;
+        Health -= damage;
     }
     public void HealthIncrease(int HealthPoints)
     {
@@ -38,27 +38,27 @@ class Avatar : GameObject
         }
     }
     /// <summary>
-    /// Each call raises AvatarPower by 10.
+    /// Each call raises AvatarScore by 10.
     /// </summary>
-    public void PowerImprove()
+    public void AddKill()
     {
-        HealthScore += 10;
+        Score += 10;
     }
 
-    public Avatar(Point position,Point difference,Size size) : base(position,difference,size)
+    public Avatar(Point position,Point speed,Size size) : base(position,speed,size)
     {
     }
     
     public override void Draw()
     {
-        ImageObject(Game.Buffer.Graphics,image,new Rectangle(Position.X,Position.Y,Size.Width,
+        DrawImage(Game.Buffer.Graphics,image,new Rectangle(Position.X,Position.Y,Size.Width,
         Size.Height));
         
     }
     public override void Update()
     {
     }
-    public int ControlPosition()
+    public int GetPosition()
     {
         return Position.Y+7;
     }
@@ -66,7 +66,7 @@ class Avatar : GameObject
     /// W or Up moves up and S or Down moves down, each by Speed.Y. Any other key leaves
     /// the position unchanged.
     /// </summary>
-    public void PlaceStaticObject(Keys Key)
+    public void HandleKey(Keys Key)
     {
         if(Key==Keys.W || Key==Keys.Up)
         {
@@ -78,13 +78,13 @@ class Avatar : GameObject
         }
     }
     /// <summary>
-    /// At least one handler must be attached to eventChanging, or this call throws.
+    /// At least one handler must be attached to Dead, or this call throws.
     /// </summary>
-    public void eventChange()
+    public void Die()
     {
-        eventChanging();
+        Dead();
     }
-    static void ImageObject(Graphics graphics,Image image,Rectangle rectangle)
+    static void DrawImage(Graphics graphics,Image image,Rectangle rectangle)
     {
         graphics.DrawImage(image, rectangle);
     }

@@ -11,7 +11,7 @@ class GameLogic : Game
     /// </summary>
     public static void OnKeyDown(object sender, KeyEventArgs e)
     {
-        World.p.PlaceStaticObject(e.KeyCode);
+        World.p.HandleKey(e.KeyCode);
         if (e.KeyCode == Keys.Space)
         {
             Fire<Bullet>(500);
@@ -35,7 +35,7 @@ class GameLogic : Game
     {
         if (TryStartCooldown(cooldown))
         {
-            World.follows.Add((Bullet)Create<T>(20, World.p.ControlPosition(), 10, 50));
+            World.follows.Add((Bullet)Create<T>(20, World.p.GetPosition(), 10, 50));
             shotCount++;
             if (shotCount == 10)
             {
@@ -67,7 +67,7 @@ class GameLogic : Game
                 {
                     continue;
                 }
-                World.p.PowerImprove();
+                World.p.AddKill();
                 World.mises.Remove(World.mises[e]);
                 Logger.Log(string.Format("", World.time, World.mises.Count));
                 // Clearing a wave makes the next one one enemy larger. With maxMis at 5, the
@@ -154,11 +154,11 @@ class GameLogic : Game
         // Next(1, 10) excludes its upper bound, so each attack deals 1 to 9.
         EnemyDamage = Rnd.Next(1, 10);
         Logger.Log(string.Format("", World.time, enemy, EnemyDamage, World.p));
-        World.p?.ChangingHealth(EnemyDamage);
+        World.p?.TakeDamage(EnemyDamage);
         if (World.p.AvatarHealth <= 0)
         {
             Logger.Log(World.time + "");
-            World.p?.eventChange();
+            World.p?.Die();
         }
     }
     #endregion

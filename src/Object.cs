@@ -5,13 +5,13 @@ class Object : GameObject
 {
     Image image = Image.FromFile("Geometrys.png");
     
-    public Object(Point position,Point difference,Size size) : base (position,difference,size)
+    public Object(Point position,Point speed,Size size) : base (position,speed,size)
     {
     
     }
    public override void Draw()
     {
-        ImageObject(Game.Buffer.Graphics,image,new Rectangle(Position.X,Position.Y,Size.Width,
+        DrawImage(Game.Buffer.Graphics,image,new Rectangle(Position.X,Position.Y,Size.Width,
         Size.Height));
     }
     
@@ -38,7 +38,7 @@ class Object : GameObject
             Speed.Y = -Speed.Y;
         }
     }
-    static void ImageObject(Graphics graphics,Image image,Rectangle rectangle)
+    static void DrawImage(Graphics graphics,Image image,Rectangle rectangle)
     {
         graphics.DrawImage(image, rectangle);
     }

@@ -57,7 +57,7 @@ internal class World : Game
 
         // Level and score are joined with no separator, so level 2 and score 150 give
         // "Defence2150".
-        s = "Defence" + string.Format("{0}", level) + string.Format("{0}", p.AvatarPower);
+        s = "Defence" + string.Format("{0}", level) + string.Format("{0}", p.AvatarScore);
 
         canvas.Graphics.DrawString(s,
                                    new Font(FontFamily.GenericSansSerif, 30f, FontStyle.Bold),
@@ -75,7 +75,7 @@ internal class World : Game
     {
         // This handler is attached before the loop starts, so a death on the first tick still
         // reaches GameOver.
-        Avatar.eventChanging += new DelayWithLabelDelegate(GameOver);
+        Avatar.Dead += new DelayWithLabelDelegate(GameOver);
 
         init(ap);
 
@@ -105,7 +105,7 @@ internal class World : Game
         Game.DrawAll();
 
         canvas?.Graphics.DrawString(p.AvatarHealth.ToString(), SystemFonts.DefaultFont, Brushes.White, 20f, 40f);
-        canvas?.Graphics.DrawString(p.AvatarPower.ToString(), SystemFonts.DefaultFont, Brushes.White, 100f, 40f);
+        canvas?.Graphics.DrawString(p.AvatarScore.ToString(), SystemFonts.DefaultFont, Brushes.White, 100f, 40f);
         canvas?.Graphics.DrawString(mises.Count.ToString(), SystemFonts.DefaultFont, Brushes.White, 160f, 40f);
         canvas?.Graphics.DrawString(level.ToString(), SystemFonts.DefaultFont, Brushes.White, 300f, 40f);
 

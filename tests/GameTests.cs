@@ -82,13 +82,13 @@ public class GameTests
 		GameLogic.CheckHits();
 		Assert.Null(World.follows[0]);
 		Assert.Equal(12, enemy.Health);
-		Assert.Equal(0, World.p.AvatarPower);
+		Assert.Equal(0, World.p.AvatarScore);
 		enemy.Health = 3;
 		World.follows.Add(BulletAt(enemy.Position));
 		GameLogic.CheckHits();
 		Assert.DoesNotContain(enemy, World.mises);
 		Assert.Equal(enemies - 1, World.mises.Count);
-		Assert.Equal(10, World.p.AvatarPower);
+		Assert.Equal(10, World.p.AvatarScore);
 		Assert.False(enemy.Hit(1));
 	}
 
@@ -148,7 +148,7 @@ public class GameTests
 	{
 		NewGame();
 		World.gameLoop.Start();
-		World.p.ChangingHealth(99);
+		World.p.TakeDamage(99);
 		GameLogic.EnemyAttack(World.mises[0]);
 		Assert.False(World.gameLoop.Enabled);
 		Assert.True(Shows(Frame(World.canvas), new Rectangle(Game.Width / 2 - 145, Game.Height / 2 - 80, 300, 50), Color.Yellow));
@@ -158,11 +158,11 @@ public class GameTests
 	public void TouchingTheItemHealsTenButNeverAbove100()
 	{
 		NewGame();
-		World.p.ChangingHealth(30);
+		World.p.TakeDamage(30);
 		World.item.Position = World.p.Position;
 		World.Update();
 		Assert.Equal(80, World.p.AvatarHealth);
-		World.p.ChangingHealth(-15);
+		World.p.TakeDamage(-15);
 		World.p.HealthIncrease(10);
 		Assert.Equal(100, World.p.AvatarHealth);
 	}
