@@ -55,23 +55,23 @@ internal class Resources
 		}
 	}
 
-	internal static System.Type GetTypeFromHandle(RuntimeTypeHandle ap)
+	internal static System.Type GetTypeFromHandle(RuntimeTypeHandle handle)
 	{
-		return System.Type.GetTypeFromHandle(ap);
+		return System.Type.GetTypeFromHandle(handle);
 	}
 
-	internal static System.Reflection.Assembly GetAssembly(Type ap)
+	internal static System.Reflection.Assembly GetAssembly(Type type)
 	{
-		return ap.Assembly;
+		return type.Assembly;
 	}
 
-	internal static System.Resources.ResourceManager CreateResourceManager(string ap, System.Reflection.Assembly aq)
+	internal static System.Resources.ResourceManager CreateResourceManager(string baseName, System.Reflection.Assembly assembly)
 	{
-		return new System.Resources.ResourceManager(ap, aq);
+		return new System.Resources.ResourceManager(baseName, assembly);
 	}
 
-	internal static object GetObject(System.Resources.ResourceManager ap, string aq, System.Globalization.CultureInfo ar)
+	internal static object GetObject(System.Resources.ResourceManager manager, string name, System.Globalization.CultureInfo culture)
 	{
-		return ap.GetObject(aq, ar);
+		return manager.GetObject(name, culture);
 	}
 }

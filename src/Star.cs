@@ -19,7 +19,7 @@ internal class Star : GameObject
 
 	private Random myRandom = GetRandom();
 
-	public Star(Point ap, Point aq, Size ar) : base(ap, aq, ar)
+	public Star(Point position, Point speed, Size size) : base(position, speed, size)
 	{
 	}
 
@@ -28,9 +28,9 @@ internal class Star : GameObject
 		Draw(GetPen(true), 5);
 	}
 
-	public Pen GetPen(bool ap)
+	public Pen GetPen(bool outer)
 	{
-		if (ap)
+		if (outer)
 		{
 			// Next's upper bound is exclusive, so the index stays inside the array.
 			return mypenOUT[GetRandomValue(myRandom, 0, mypenOUT.Length)];
@@ -38,12 +38,12 @@ internal class Star : GameObject
 		return mypenIN[GetRandomValue(myRandom, 0, mypenIN.Length)];
 	}
 
-	public void Draw(Pen ap, int aq)
+	public void Draw(Pen pen, int offset)
 	{
 		// Two diagonals of the box form an X: point (10,20), size 4x4 and offset 5 give
 		// (15,25)-(19,29) and (19,25)-(15,29).
-		DrawLine(GetGraphics(frmMain.ourBufferGraph), ap, Position.X + aq, Position.Y + aq, Position.X + Size.Width + aq, Position.Y + Size.Height + aq);
-		DrawLine(GetGraphics(frmMain.ourBufferGraph), ap, Position.X + Size.Width + aq, Position.Y + aq, Position.X + aq, Position.Y + Size.Height + aq);
+		DrawLine(GetGraphics(frmMain.ourBufferGraph), pen, Position.X + offset, Position.Y + offset, Position.X + Size.Width + offset, Position.Y + Size.Height + offset);
+		DrawLine(GetGraphics(frmMain.ourBufferGraph), pen, Position.X + Size.Width + offset, Position.Y + offset, Position.X + offset, Position.Y + Size.Height + offset);
 	}
 
 	public override void Update()
@@ -87,18 +87,18 @@ internal class Star : GameObject
 		return new Random();
 	}
 
-	internal static int GetRandomValue(Random ap, int aq, int ar)
+	internal static int GetRandomValue(Random random, int min, int max)
 	{
-		return ap.Next(aq, ar);
+		return random.Next(min, max);
 	}
 
-	internal static Graphics GetGraphics(BufferedGraphics ap)
+	internal static Graphics GetGraphics(BufferedGraphics buffer)
 	{
-		return ap.Graphics;
+		return buffer.Graphics;
 	}
 
-	internal static void DrawLine(Graphics ap, Pen aq, int ar, int @as, int at, int au)
+	internal static void DrawLine(Graphics graphics, Pen pen, int x1, int y1, int x2, int y2)
 	{
-		ap.DrawLine(aq, ar, @as, at, au);
+		graphics.DrawLine(pen, x1, y1, x2, y2);
 	}
 }

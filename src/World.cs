@@ -36,11 +36,11 @@ internal class World : Game
         maxMis = 10;
     }
 
-    public static void init(Form ap)
+    public static void init(Form form)
     {
-        Game.Width = ap.Width;
-        Game.Height = ap.Height;
-        canvas = BufferedGraphicsManager.Current.Allocate(ap.CreateGraphics(), new Rectangle(0, 0, Game.Width, Game.Height));
+        Game.Width = form.Width;
+        Game.Height = form.Height;
+        canvas = BufferedGraphicsManager.Current.Allocate(form.CreateGraphics(), new Rectangle(0, 0, Game.Width, Game.Height));
         Game.Buffer = canvas;
     }
 
@@ -71,13 +71,13 @@ internal class World : Game
     /// <summary>
     /// イベント接続とゲーム開始
     /// </summary>
-    public static void Initialize(Form ap)
+    public static void Initialize(Form form)
     {
         // This handler is attached before the loop starts, so a death on the first tick still
         // reaches GameOver.
         Avatar.Dead += new DelayWithLabelDelegate(GameOver);
 
-        init(ap);
+        init(form);
 
         Setup();
         gameLoop.Start();
@@ -85,7 +85,7 @@ internal class World : Game
         // Timer ticks arrive through the UI message loop, so attaching the handler just after
         // Start still catches the first tick.
         gameLoop.Tick += new System.EventHandler(Tick);
-        ap.KeyDown += new System.Windows.Forms.KeyEventHandler(GameLogic.OnKeyDown);
+        form.KeyDown += new System.Windows.Forms.KeyEventHandler(GameLogic.OnKeyDown);
     }
 
     private static void Tick(object sender, EventArgs e)

@@ -7,17 +7,17 @@ internal class frmMain : Game
 	public static BufferedGraphics ourBufferGraph;
 	static GameObject[] ourStars;
 	
-	public static void Initialize(Form ap)
+	public static void Initialize(Form form)
 	{
-		Game.Width = GetWidth(ap);
-		Game.Height = GetHeight(ap);
+		Game.Width = GetWidth(form);
+		Game.Height = GetHeight(form);
 		// Sized once from the form's current size; nothing here reallocates the buffer on resize.
-		ourBufferGraph = Allocate(GetContext(), CreateGraphics(ap), new Rectangle(0, 0, Game.Width, Game.Height));
+		ourBufferGraph = Allocate(GetContext(), CreateGraphics(form), new Rectangle(0, 0, Game.Width, Game.Height));
 	}
 
-	public static void SetupGraphics(Form ap)
+	public static void SetupGraphics(Form form)
 	{
-		Initialize(ap);
+		Initialize(form);
 		Timer mobjTimer = CreateTimer();
 		SetInterval(mobjTimer, 35);
 		// A Forms timer ticks through the message loop, so when this runs on the UI thread no tick
@@ -70,14 +70,14 @@ internal class frmMain : Game
 		}
 	}
 
-	internal static int GetWidth(Control ap)
+	internal static int GetWidth(Control control)
 	{
-		return ap.Width;
+		return control.Width;
 	}
 
-	internal static int GetHeight(Control ap)
+	internal static int GetHeight(Control control)
 	{
-		return ap.Height;
+		return control.Height;
 	}
 
 	internal static BufferedGraphicsContext GetContext()
@@ -85,14 +85,14 @@ internal class frmMain : Game
 		return BufferedGraphicsManager.Current;
 	}
 
-	internal static Graphics CreateGraphics(Control ap)
+	internal static Graphics CreateGraphics(Control control)
 	{
-		return ap.CreateGraphics();
+		return control.CreateGraphics();
 	}
 
-	internal static BufferedGraphics Allocate(BufferedGraphicsContext ap, Graphics aq, Rectangle ar)
+	internal static BufferedGraphics Allocate(BufferedGraphicsContext context, Graphics graphics, Rectangle bounds)
 	{
-		return ap.Allocate(aq, ar);
+		return context.Allocate(graphics, bounds);
 	}
 
 	internal static Timer CreateTimer()
@@ -100,33 +100,33 @@ internal class frmMain : Game
 		return new System.Windows.Forms.Timer();
 	}
 
-	internal static void SetInterval(Timer ap, int aq)
+	internal static void SetInterval(Timer timer, int interval)
 	{
-		ap.Interval = aq;
+		timer.Interval = interval;
 	}
 
-	internal static void Start(Timer ap)
+	internal static void Start(Timer timer)
 	{
-		ap.Start();
+		timer.Start();
 	}
 
-	internal static void AddHandler(Timer ap, EventHandler aq)
+	internal static void AddHandler(Timer timer, EventHandler handler)
 	{
-		ap.Tick += aq;
+		timer.Tick += handler;
 	}
 
-	internal static Graphics GetGraphics(BufferedGraphics ap)
+	internal static Graphics GetGraphics(BufferedGraphics buffer)
 	{
-		return ap.Graphics;
+		return buffer.Graphics;
 	}
 
-	internal static void Clear(Graphics ap, Color aq)
+	internal static void Clear(Graphics graphics, Color color)
 	{
-		ap.Clear(aq);
+		graphics.Clear(color);
 	}
 
-	internal static void Render(BufferedGraphics ap)
+	internal static void Render(BufferedGraphics buffer)
 	{
-		ap.Render();
+		buffer.Render();
 	}
 }
