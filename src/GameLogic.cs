@@ -35,7 +35,7 @@ class GameLogic : Game
     {
         if (TryStartCooldown(cooldown))
         {
-            World.follows.Add((Bullet)Create<T>(20, World.p.GetPosition(), 10, 50));
+            World.follows.Add(Create<T>(20, World.p.GetPosition(), 10, 50));
             shotCount++;
             if (shotCount == 10)
             {
@@ -116,9 +116,8 @@ class GameLogic : Game
     {
         if (canFire)
         {
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
-            timer.Interval = interval;
-            cooldownTimer = timer;
+            cooldownTimer = new System.Windows.Forms.Timer();
+            cooldownTimer.Interval = interval;
             cooldownTimer.Start();
             cooldownTimer.Tick += CooldownElapsed;
             canFire = false;

@@ -24,9 +24,8 @@ internal class World : Game
 
     static World()
     {
-        System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
-        timer.Interval = 35;
-        gameLoop = timer;
+        gameLoop = new System.Windows.Forms.Timer();
+        gameLoop.Interval = 35;
 
         level = 1;
         missState = 0;
@@ -118,8 +117,7 @@ internal class World : Game
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public static void Update()
     {
-        DateTime now = DateTime.Now;
-        time = now.ToString();
+        time = DateTime.Now.ToString();
 
         // 背景更新
         Game.CheckBounds(Game.Width, Game.Height);

@@ -36,10 +36,9 @@ internal class frmMain : Game
 	public static void CopyBitBetter()
 	{
 		Clear(GetGraphics(ourBufferGraph), Color.Black);
-		GameObject[] array = ourStars;
-		for (int i = 0; i < array.Length; i++)
+		for (int i = 0; i < ourStars.Length; i++)
 		{
-			GameObject star = array[i];
+			GameObject star = ourStars[i];
 			if (star != null)
 			{
 				star.Draw();
@@ -52,11 +51,10 @@ internal class frmMain : Game
 	public static void MakePointList()
 	{
 		Game.CheckBounds(Game.Width, Game.Height);
-		GameObject[] array = ourStars;
-		for (int i = 0; i < array.Length; i++)
+		for (int i = 0; i < ourStars.Length; i++)
 		{
 			// No null check: every slot must be filled by MakeStaticStarField.
-			array[i].Update();
+			ourStars[i].Update();
 		}
 	}
 
