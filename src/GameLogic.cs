@@ -135,8 +135,6 @@ class GameLogic : Game
         canFire = true;
     }
 
-    #region Dumbed Version
-
     public static int EnemyDamage = Rnd.Next(100, 400);
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -160,5 +158,4 @@ class GameLogic : Game
             World.p?.Die();
         }
     }
-    #endregion
 }

@@ -11,7 +11,7 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// The jobs, through the game's own classes joined as Program.Main joins them. The images load by
+/// The game, through its own classes joined as Program.Main joins them. The images load by
 /// relative name, so every test runs from the output folder.
 /// </summary>
 public class GameTests
