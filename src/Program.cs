@@ -4,10 +4,10 @@ class Program
     static void Main() 
     {
         // The game is set up and drawn once before Application.Run starts the message loop.
-        MainForm watcher = new MainForm();
-        World.Initialize(watcher);
+        MainForm form = new MainForm();
+        World.Initialize(form);
         World.Draw();
-        StartForm(watcher);
+        StartForm(form);
     }
     static void StartForm(Form Form)
     {
